@@ -26,6 +26,7 @@ namespace My1kalk
 		private Button button1;
 		private PictureBox pictureBox1;
 		private System.ComponentModel.Container components;
+		private static bool seeded;
 		public rach_prawd()
 		{
 			// If InitializeComponent throws, the partly built form is disposed before the
@@ -232,9 +233,13 @@ namespace My1kalk
 		}
 		private unsafe void button1_Click(object sender, EventArgs e)
 		{
-			// Reseeds on every click; two clicks within the same seed tick give the same pair of
-			// dice.
-			Module1.srand((uint)Module1.ji(0));
+			// Seeds once, at the first click, so two clicks within one second roll on along the
+			// sequence instead of repeating a pair of dice.
+			if (!rach_prawd.seeded)
+			{
+				Module1.srand((uint)Module1.ji(0));
+				rach_prawd.seeded = true;
+			}
 			// Convert.ToInt16 throws on empty, non-numeric or out-of-short-range text.
 			int num = Convert.ToInt16(this.textBox2.Text);
 			int num2 = Convert.ToInt16(this.textBox3.Text);

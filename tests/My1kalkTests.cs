@@ -131,27 +131,21 @@ namespace My1kalk.Tests
             using (rach_prawd form = new rach_prawd())
             {
                 form.Show();
-                int first = 1, second = 1;
-                bool won = false, lost = false;
-                // Within one second the seed stays, so guessing the dice just shown wins and
-                // changing the first guess after a win loses.
-                for (int i = 0; i < 20 && !(won && lost); i++)
+                // The first click seeds from the time; later clicks go on along the sequence, so
+                // reseeding with a known seed lets the guesses match the dice.
+                ClickForMessage(form, "button1");
+                Module1.srand(7);
+                int die1 = Module1.rand() % 6 + 1, die2 = Module1.rand() % 6 + 1;
+                foreach (int first in new[] { die1, die1 % 6 + 1 })
                 {
+                    Module1.srand(7);
                     Enter(form, "textBox2", first);
-                    Enter(form, "textBox3", second);
+                    Enter(form, "textBox3", die2);
                     string message = ClickForMessage(form, "button1");
-                    int die1 = (int)Assert.Single(Items(form, "listBox1"));
-                    int die2 = (int)Assert.Single(Items(form, "listBox2"));
-                    Assert.InRange(die1, 1, 6);
-                    Assert.InRange(die2, 1, 6);
-                    bool win = first == die1 && second == die2;
-                    Assert.Equal(win ? "Gratulacje! Wygrałeś" : "Przegrałeś. Spróbuj jeszcze raz", message);
-                    won |= win;
-                    lost |= !win;
-                    first = won ? die1 % 6 + 1 : die1;
-                    second = die2;
+                    Assert.Equal(new object[] { die1 }, Items(form, "listBox1"));
+                    Assert.Equal(new object[] { die2 }, Items(form, "listBox2"));
+                    Assert.Equal(first == die1 ? "Gratulacje! Wygrałeś" : "Przegrałeś. Spróbuj jeszcze raz", message);
                 }
-                Assert.True(won && lost);
             }
         }
 
