@@ -22,7 +22,7 @@ namespace My1kalk
         }
 
         // time(0): whole seconds since 1970-01-01 UTC; the argument is not used.
-        public static long ji(int unused)
+        public static long time(int unused)
         {
             return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         }

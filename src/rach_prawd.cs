@@ -237,7 +237,7 @@ namespace My1kalk
 			// sequence instead of repeating a pair of dice.
 			if (!rach_prawd.seeded)
 			{
-				Module1.srand((uint)Module1.ji(0));
+				Module1.srand((uint)Module1.time(0));
 				rach_prawd.seeded = true;
 			}
 			// Convert.ToInt16 throws on empty, non-numeric or out-of-short-range text.

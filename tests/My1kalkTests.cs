@@ -170,7 +170,7 @@ namespace My1kalk.Tests
         public void Module1RepeatsASeedsSequenceAndSeedsWithTheTimeInSeconds()
         {
             long before = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-            Assert.InRange(Module1.ji(0), before, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            Assert.InRange(Module1.time(0), before, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
             Module1.srand(42);
             int[] sequence = Enumerable.Range(0, 1000).Select(i => Module1.rand()).ToArray();
             Module1.srand(42);
