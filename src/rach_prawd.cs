@@ -31,15 +31,15 @@ namespace My1kalk
 		{
 			// If InitializeComponent throws, the partly built form is disposed before the
 			// exception leaves.
-			bool flag = false;
+			bool initialized = false;
 			try
 			{
 				this.InitializeComponent();
-				flag = true;
+				initialized = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!initialized)
 				{
 					base.Dispose(true);
 				}
@@ -241,25 +241,25 @@ namespace My1kalk
 				rach_prawd.seeded = true;
 			}
 			// Convert.ToInt16 throws on empty, non-numeric or out-of-short-range text.
-			int num = Convert.ToInt16(this.textBox2.Text);
-			int num2 = Convert.ToInt16(this.textBox3.Text);
+			int typ1 = Convert.ToInt16(this.textBox2.Text);
+			int typ2 = Convert.ToInt16(this.textBox3.Text);
 			// Each die is rand() % 6 + 1, so always 1–6.
-			int num3 = Module1.rand() % 6 + 1;
-			int num4 = Module1.rand() % 6 + 1;
+			int kostka1 = Module1.rand() % 6 + 1;
+			int kostka2 = Module1.rand() % 6 + 1;
 			this.listBox1.Items.Clear();
-			this.listBox1.Items.Add(num3);
+			this.listBox1.Items.Add(kostka1);
 			this.listBox2.Items.Clear();
-			this.listBox2.Items.Add(num4);
+			this.listBox2.Items.Add(kostka2);
 			// The range check runs after the dice are rolled and shown, so an out-of-range guess
 			// still displays a roll.
-			if (num < 1 || num > 6 || num2 < 1 || num2 > 6)
+			if (typ1 < 1 || typ1 > 6 || typ2 < 1 || typ2 > 6)
 			{
 				MessageBox.Show("podaj liczby z zakresu od 1 do 6");
 				return;
 			}
 			// Order matters: the first guess must match the first die and the second the second;
 			// swapped faces lose.
-			if (num == num3 & num2 == num4)
+			if (typ1 == kostka1 & typ2 == kostka2)
 			{
 				MessageBox.Show("Gratulacje! Wygrałeś");
 				return;
@@ -270,9 +270,9 @@ namespace My1kalk
 		{
 			// 36 is every ordered outcome of two dice; 6 favourable gives 6/36 ≈ 0.1667. No bound
 			// check, so 40 shows above 1.
-			float item = (float)(((double)Convert.ToInt16(this.textBox1.Text) / 36.0));
+			float prawdopodobienstwo = (float)(((double)Convert.ToInt16(this.textBox1.Text) / 36.0));
 			this.listBox4.Items.Clear();
-			this.listBox4.Items.Add(item);
+			this.listBox4.Items.Add(prawdopodobienstwo);
 		}
 	}
 }
