@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Resources;
 using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace My1kalk
@@ -46,7 +44,7 @@ namespace My1kalk
 			}
 		}
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
 			{
@@ -68,11 +66,7 @@ namespace My1kalk
 		{
 			if (this.components != null)
 			{
-				IDisposable disposable = this.components;
-				if (disposable != null)
-				{
-					disposable.Dispose();
-				}
+				this.components.Dispose();
 			}
 		}
 		private void InitializeComponent()
@@ -270,7 +264,7 @@ namespace My1kalk
 		{
 			// 36 is every ordered outcome of two dice; 6 favourable gives 6/36 ≈ 0.1667. No bound
 			// check, so 40 shows above 1.
-			float prawdopodobienstwo = (float)(((double)Convert.ToInt16(this.textBox1.Text) / 36.0));
+			float prawdopodobienstwo = (float)(Convert.ToInt16(this.textBox1.Text) / 36.0);
 			this.listBox4.Items.Clear();
 			this.listBox4.Items.Add(prawdopodobienstwo);
 		}
